@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using PM;
+using static PM;
 using System;
 using UnityEngine;
 
@@ -297,7 +297,7 @@ public class Experiment : MonoBehaviour
         {
             foreach (string key in BLOCK.Keys)
             {
-                RESULT_VALUE_DICT.Add(key, WORST);
+                RESULT_VALUE_DICT.Add(key + "_error", WORST);
             }
             RESULTS_FLAG = true;
             yield break;
@@ -311,7 +311,7 @@ public class Experiment : MonoBehaviour
             RegCluster cluster = FindFirstClusterInBlock(BLOCK[key]);
             if (cluster == null)
             {
-                RESULT_VALUE_DICT.Add(key, WORST);
+                RESULT_VALUE_DICT.Add(key + "_error", WORST);
             }
             else
             {

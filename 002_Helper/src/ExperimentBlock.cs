@@ -1,4 +1,4 @@
-using PM;
+using static PM;
 using UnityEngine;
 
 /// <summary>

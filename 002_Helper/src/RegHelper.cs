@@ -40,9 +40,8 @@ public class RegHelper : MonoBehaviour
     public static void DebugLogTimeSinceFloat(float startTime, string message)
     {
 
-        // The elapsed time is computed but never logged or returned, so the message argument has
-        // no effect.
         float time = Time.realtimeSinceStartup - startTime;
+        Debug.Log(message + time);
     }
 
     /**
@@ -301,7 +300,7 @@ public class RegHelper : MonoBehaviour
     }
 
     /**
-     * Build a text form of a float[], optionally with a prefix string and a limit on the number of
+     * Log a text form of a float[], optionally with a prefix string and a limit on the number of
      * indices to include.
      *
      * @param array The array to output
@@ -317,7 +316,6 @@ public class RegHelper : MonoBehaviour
             prefix += " ";
         }
 
-        // The text is built but never logged, so the method has no visible output.
         string message = prefix + "(" + array.Length + " values):\n";
 
         if (maxIndex == -1)
@@ -354,6 +352,7 @@ public class RegHelper : MonoBehaviour
             }
             message += "\n";
         }
+        Debug.Log(message);
     }
 
     /**
