@@ -156,8 +156,11 @@ namespace UnityEngine
         internal static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>();
         internal static int frameCount;
 
+        /** True while a coroutine runs. */
+        public static bool Running { get { return coroutines.Count > 0; } }
+
         /** True while a coroutine or an Invoke waits. */
-        public static bool Pending { get { return coroutines.Count > 0 || invokes.Count > 0; } }
+        public static bool Pending { get { return Running || invokes.Count > 0; } }
 
         /** Empties the scene and drops what waits. */
         public static void Reset()
