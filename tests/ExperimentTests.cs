@@ -6,12 +6,11 @@ using Xunit;
 
 /// The start: Experiment end to end, in the scene the player builds, on the sample capture.
 [Collection("Working directory")]
-public class ExperimentTests : IDisposable
+public class ExperimentTests : WorkingDirectoryTests
 {
-    readonly string home = Directory.GetCurrentDirectory();
-    readonly string dir = Path.Combine(Path.GetTempPath(), "experiment-tests-" + Guid.NewGuid().ToString("N"));
     readonly string frames;
 
+    /// The data files and the sample capture, copied into the working directory.
     public ExperimentTests()
     {
         string root = AppContext.BaseDirectory;
@@ -22,15 +21,7 @@ public class ExperimentTests : IDisposable
             File.Copy(Path.Combine(root, file), Path.Combine(dir, file));
         }
         frames = Path.Combine(dir, "stubs/Kinect/frames");
-        Directory.SetCurrentDirectory(dir);
         Environment.SetEnvironmentVariable("KINECT_FRAMES", frames);
-        PlayerLoop.Reset();
-    }
-
-    public void Dispose()
-    {
-        Directory.SetCurrentDirectory(home);
-        Environment.SetEnvironmentVariable("KINECT_FRAMES", null);
     }
 
     static string[] Rows()

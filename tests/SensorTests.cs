@@ -9,14 +9,14 @@ using Xunit;
 [CollectionDefinition("Working directory", DisableParallelization = true)]
 public class WorkingDirectoryCollection { }
 
-/// Part 2's jobs that reach the sensor, the files and the player loop.
+/// Runs in a new temporary working directory that is also the KINECT_FRAMES folder, with an empty scene.
 [Collection("Working directory")]
-public class SensorTests : IDisposable
+public class WorkingDirectoryTests : IDisposable
 {
     readonly string home = Directory.GetCurrentDirectory();
-    readonly string dir = Path.Combine(Path.GetTempPath(), "sensor-tests-" + Guid.NewGuid().ToString("N"));
+    protected readonly string dir = Path.Combine(Path.GetTempPath(), "tests-" + Guid.NewGuid().ToString("N"));
 
-    public SensorTests()
+    public WorkingDirectoryTests()
     {
         Directory.CreateDirectory(dir);
         Directory.SetCurrentDirectory(dir);
@@ -29,6 +29,12 @@ public class SensorTests : IDisposable
         Directory.SetCurrentDirectory(home);
         Environment.SetEnvironmentVariable("KINECT_FRAMES", null);
     }
+}
+
+/// Part 2's jobs that reach the sensor, the files and the player loop.
+[Collection("Working directory")]
+public class SensorTests : WorkingDirectoryTests
+{
 
     static string Capture(Action action)
     {

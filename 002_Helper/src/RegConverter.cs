@@ -24,7 +24,7 @@ public static class RegConverter
      * @param points PM cloud with x, y and z features
      * @return The cloud's points
      */
-    private static List<Vector3> DataPointsToVertices(PM.DataPoints points)
+    public static List<Vector3> DataPointsToVertices(PM.DataPoints points)
     {
         float[] x = MatrixToArray(points.getFeatureCopyByName("x"));
         float[] y = MatrixToArray(points.getFeatureCopyByName("y"));

@@ -84,12 +84,9 @@ public class RegRegistrar : MonoBehaviour
 
         Vector3 actualCentre = actual.Centre();
         RegCluster meshCluster = new RegCluster();
-        float[] x = RegConverter.MatrixToArray(mesh.getFeatureCopyByName("x"));
-        float[] y = RegConverter.MatrixToArray(mesh.getFeatureCopyByName("y"));
-        float[] z = RegConverter.MatrixToArray(mesh.getFeatureCopyByName("z"));
-        for (int i = 0; i < x.Length; i++)
+        foreach (Vector3 vertex in RegConverter.DataPointsToVertices(mesh))
         {
-            meshCluster.Add(new Vector3(x[i], y[i], z[i]));
+            meshCluster.Add(vertex);
         }
         Vector3 meshCentre = meshCluster.Centre();
 

@@ -60,8 +60,6 @@ namespace UnityEngine
         }
 
         public static implicit operator Vector4(Vector3 v) { return new Vector4(v.x, v.y, v.z, 0); }
-
-        public override string ToString() { return "(" + x.ToString("0.0") + ", " + y.ToString("0.0") + ", " + z.ToString("0.0") + ")"; }
     }
 
     public struct Vector4
@@ -179,7 +177,6 @@ namespace UnityEngine
         Matrix4x4(float[] m) { this.m = m; }
 
         public float this[int index] { get { return m[index]; } }
-        public float this[int row, int column] { get { return m[row + column * 4]; } }
 
         /** Translation, rotation and scale: scales first, then turns, then moves. */
         public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
