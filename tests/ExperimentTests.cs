@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// The start: Experiment end to end, in the scene the player builds, on the sample capture.
-[Collection("Working directory")]
+[Collection("Shared state")]
 public class ExperimentTests : WorkingDirectoryTests
 {
     readonly string frames;

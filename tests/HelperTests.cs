@@ -4,6 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// Part 2's static rules: RegHelper's choices and scores, the cluster list, CollectionMap.
+[Collection("Shared state")]
 public class HelperTests
 {
     /// A cloud with x, y, z and pad features, as RegKinect builds one.

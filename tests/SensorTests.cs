@@ -5,12 +5,13 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// Tests that change the process's working directory, KINECT_FRAMES or standard output run one at a time.
-[CollectionDefinition("Working directory", DisableParallelization = true)]
+/// Tests that use process-wide state (working directory, KINECT_FRAMES, standard output, the scene,
+/// the cluster list) run one at a time.
+[CollectionDefinition("Shared state", DisableParallelization = true)]
 public class WorkingDirectoryCollection { }
 
 /// Runs in a new temporary working directory that is also the KINECT_FRAMES folder, with an empty scene.
-[Collection("Working directory")]
+[Collection("Shared state")]
 public class WorkingDirectoryTests : IDisposable
 {
     readonly string home = Directory.GetCurrentDirectory();
@@ -32,7 +33,7 @@ public class WorkingDirectoryTests : IDisposable
 }
 
 /// Part 2's jobs that reach the sensor, the files and the player loop.
-[Collection("Working directory")]
+[Collection("Shared state")]
 public class SensorTests : WorkingDirectoryTests
 {
 
