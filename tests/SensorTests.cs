@@ -8,7 +8,7 @@ using Xunit;
 /// Tests that use process-wide state (working directory, KINECT_FRAMES, standard output, the scene,
 /// the cluster list) run one at a time.
 [CollectionDefinition("Shared state", DisableParallelization = true)]
-public class WorkingDirectoryCollection { }
+public class SharedStateCollection { }
 
 /// Runs in a new temporary working directory that is also the KINECT_FRAMES folder, with an empty scene.
 [Collection("Shared state")]

@@ -123,39 +123,75 @@ SWIGEXPORT void SWIGSTDCALL CSharp_floatArray_setitem(void * jarg1, int jarg2, f
 }
 
 SWIGEXPORT void * SWIGSTDCALL CSharp_floatArray_cast(void * jarg1) {
-  return jarg1;
+  void * jresult ;
+  SWIG_TRY
+  jresult = jarg1;
+  SWIG_CATCH(0)
+  return jresult;
 }
 
 SWIGEXPORT void * SWIGSTDCALL CSharp_floatArray_frompointer(void * jarg1) {
-  return jarg1;
+  void * jresult ;
+  SWIG_TRY
+  jresult = jarg1;
+  SWIG_CATCH(0)
+  return jresult;
 }
 
 SWIGEXPORT char * SWIGSTDCALL CSharp_NABO_VERSION_get() {
-  return SWIG_csharp_string_callback(NABO_VERSION);
+  char * jresult ;
+  SWIG_TRY
+  jresult = SWIG_csharp_string_callback(NABO_VERSION);
+  SWIG_CATCH(0)
+  return jresult;
 }
 
 SWIGEXPORT int SWIGSTDCALL CSharp_NABO_VERSION_INT_get() {
-  return NABO_VERSION_INT;
+  int jresult ;
+  SWIG_TRY
+  jresult = NABO_VERSION_INT;
+  SWIG_CATCH(0)
+  return jresult;
 }
 
 SWIGEXPORT int SWIGSTDCALL CSharp_BOOST_ASSIGN_MAX_PARAMS_get() {
-  return BOOST_ASSIGN_MAX_PARAMS;
+  int jresult ;
+  SWIG_TRY
+  jresult = BOOST_ASSIGN_MAX_PARAMS;
+  SWIG_CATCH(0)
+  return jresult;
 }
 
 SWIGEXPORT char * SWIGSTDCALL CSharp_WRAPPER_VERSION_get() {
-  return SWIG_csharp_string_callback(WRAPPER_VERSION);
+  char * jresult ;
+  SWIG_TRY
+  jresult = SWIG_csharp_string_callback(WRAPPER_VERSION);
+  SWIG_CATCH(0)
+  return jresult;
 }
 
 SWIGEXPORT int SWIGSTDCALL CSharp_WRAPPER_VERSION_INT_get() {
-  return WRAPPER_VERSION_INT;
+  int jresult ;
+  SWIG_TRY
+  jresult = WRAPPER_VERSION_INT;
+  SWIG_CATCH(0)
+  return jresult;
 }
 
 SWIGEXPORT char * SWIGSTDCALL CSharp_POINTMATCHER_VERSION_get() {
-  return SWIG_csharp_string_callback(POINTMATCHER_VERSION);
+  char * jresult ;
+  SWIG_TRY
+  jresult = SWIG_csharp_string_callback(POINTMATCHER_VERSION);
+  SWIG_CATCH(0)
+  return jresult;
 }
 
 SWIGEXPORT int SWIGSTDCALL CSharp_POINTMATCHER_VERSION_INT_get() {
-  return POINTMATCHER_VERSION_INT;
+  int jresult ;
+  SWIG_TRY
+  jresult = POINTMATCHER_VERSION_INT;
+  SWIG_CATCH(0)
+  return jresult;
 }
 
 SWIGEXPORT void * SWIGSTDCALL CSharp_PM_mapArrayToMatrix(float * jarg1, int jarg2, int jarg3) {
@@ -318,7 +354,11 @@ SWIGEXPORT void SWIGSTDCALL CSharp_PM_Transformations_apply(void * jarg1, void *
 }
 
 SWIGEXPORT void * SWIGSTDCALL CSharp_PM_ICPChainBase_transformations_get(void * jarg1) {
-  return (void *)&((PM::ICPChainBase *)jarg1)->transformations;
+  void * jresult ;
+  SWIG_TRY
+  jresult = (void *)&((PM::ICPChainBase *)jarg1)->transformations;
+  SWIG_CATCH(0)
+  return jresult;
 }
 
 SWIGEXPORT void SWIGSTDCALL CSharp_PM_ICPChainBase_setDefault(void * jarg1) {
@@ -369,7 +409,11 @@ SWIGEXPORT void SWIGSTDCALL CSharp_delete_PM_ICP(void * jarg1) {
 }
 
 SWIGEXPORT PM::ICPChainBase * SWIGSTDCALL CSharp_PM_ICP_SWIGUpcast(PM::ICP *jarg1) {
-    return (PM::ICPChainBase *)jarg1;
+  PM::ICPChainBase * jresult ;
+  SWIG_TRY
+  jresult = (PM::ICPChainBase *)jarg1;
+  SWIG_CATCH(0)
+  return jresult;
 }
 
 #ifdef __cplusplus
