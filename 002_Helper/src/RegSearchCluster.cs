@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Linq;
 
 
 /**
@@ -8,7 +9,6 @@ using System.Collections.Generic;
 public class RegSearchCluster
 {
     private float searchRadius;
-    private int total;
     private Dictionary<(int, int, int), List<Vector3>> cells = new Dictionary<(int, int, int), List<Vector3>>();
 
     public RegSearchCluster(List<Vector3> vertices, float searchRadius)
@@ -23,7 +23,6 @@ public class RegSearchCluster
             }
             cells[key].Add(vertex);
         }
-        total = vertices.Count;
     }
 
     private (int, int, int) Cell(Vector3 v)
@@ -36,7 +35,7 @@ public class RegSearchCluster
      */
     public int Total()
     {
-        return total;
+        return cells.Values.Sum(cell => cell.Count);
     }
 
     /**
@@ -83,6 +82,6 @@ public class RegSearchCluster
         {
             fullest = Mathf.Max(fullest, cell.Count);
         }
-        Debug.Log("Search cluster: " + total + " vertices in " + cells.Count + " cells, fullest cell " + fullest);
+        Debug.Log("Search cluster: " + Total() + " vertices in " + cells.Count + " cells, fullest cell " + fullest);
     }
 }
