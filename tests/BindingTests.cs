@@ -11,24 +11,9 @@ public class BindingTests
         return PM.mapArrayToMatrix(values, rows, columns);
     }
 
-    static float[] ToArray(SWIGTYPE_p_Eigen__MatrixT_float_Eigen__Dynamic_Eigen__Dynamic_t m)
-    {
-        float[] values = new float[PM.getMatrixRows(m) * PM.getMatrixColumns(m)];
-        PM.mapMatrixToArray(m, values);
-        return values;
-    }
-
-    /// A cloud built as RegKinect builds one: one 1 x n feature each for x, y, z and pad.
     static PM.DataPoints Cloud(float[][] xyz)
     {
-        PM.DataPoints cloud = new PM.DataPoints();
-        string[] names = { "x", "y", "z" };
-        for (int d = 0; d < 3; d++)
-        {
-            cloud.addFeature(names[d], Matrix(xyz[d], 1, xyz[d].Length));
-        }
-        cloud.addFeature("pad", Matrix(Enumerable.Repeat(1f, xyz[0].Length).ToArray(), 1, xyz[0].Length));
-        return cloud;
+        return HelperTests.Cloud(Enumerable.Range(0, xyz[0].Length).Select(i => new UnityEngine.Vector3(xyz[0][i], xyz[1][i], xyz[2][i])).ToList());
     }
 
     /// An asymmetric curved patch with a ridge, about 10 across.
@@ -71,7 +56,7 @@ public class BindingTests
         string[] names = { "x", "y", "z" };
         for (int d = 0; d < 3; d++)
         {
-            float[] row = ToArray(cloud.getFeatureCopyByName(names[d]));
+            float[] row = RegConverter.MatrixToArray(cloud.getFeatureCopyByName(names[d]));
             for (int i = 0; i < row.Length; i++)
             {
                 max = Math.Max(max, Math.Abs(row[i] - expected[d][i]));
@@ -96,7 +81,7 @@ public class BindingTests
         var m = Matrix(values, 3, 4);
         Assert.Equal(3, PM.getMatrixRows(m));
         Assert.Equal(4, PM.getMatrixColumns(m));
-        Assert.Equal(values, ToArray(m));
+        Assert.Equal(values, RegConverter.MatrixToArray(m));
         // (row 2, col 1) holds 1 * 3 + 2; the accessors take col first.
         Assert.Equal(5f, PM.getMatrixValueSafe(m, 1, 2));
         Assert.Equal(5f, PM.getMatrixValueCoeff(m, 1, 2));
@@ -136,8 +121,8 @@ public class BindingTests
         float[][] xyz = { new[] { 1f, 2f, 3f }, new[] { 4f, 5f, 6f }, new[] { -7f, -8f, -9f } };
         PM.DataPoints cloud = Cloud(xyz);
         Assert.Equal(3u, cloud.getNbPoints());
-        Assert.Equal(xyz[1], ToArray(cloud.getFeatureCopyByName("y")));
-        Assert.Equal(new[] { 1f, 1f, 1f }, ToArray(cloud.getFeatureCopyByName("pad")));
+        Assert.Equal(xyz[1], RegConverter.MatrixToArray(cloud.getFeatureCopyByName("y")));
+        Assert.Equal(new[] { 1f, 1f, 1f }, RegConverter.MatrixToArray(cloud.getFeatureCopyByName("pad")));
         Assert.ThrowsAny<Exception>(() => cloud.getFeatureCopyByName("w"));
         Assert.ThrowsAny<Exception>(() => cloud.addFeature("w", Matrix(new[] { 1f }, 1, 1)));
 
@@ -154,9 +139,9 @@ public class BindingTests
         File.WriteAllText(ply, "ply\nformat ascii 1.0\ncomment two vertices and a face\nelement vertex 2\nproperty float nx\nproperty float x\nproperty float y\nproperty float z\nelement face 1\nproperty list uchar int vertex_indices\nend_header\n9 1.5 2 3\n9 -1 -2 -3.25\n3 0 1 1\n");
         PM.DataPoints loaded = PM.DataPoints.load(ply);
         Assert.Equal(2u, loaded.getNbPoints());
-        Assert.Equal(new[] { 1.5f, -1f }, ToArray(loaded.getFeatureCopyByName("x")));
-        Assert.Equal(new[] { 3f, -3.25f }, ToArray(loaded.getFeatureCopyByName("z")));
-        Assert.Equal(new[] { 1f, 1f }, ToArray(loaded.getFeatureCopyByName("pad")));
+        Assert.Equal(new[] { 1.5f, -1f }, RegConverter.MatrixToArray(loaded.getFeatureCopyByName("x")));
+        Assert.Equal(new[] { 3f, -3.25f }, RegConverter.MatrixToArray(loaded.getFeatureCopyByName("z")));
+        Assert.Equal(new[] { 1f, 1f }, RegConverter.MatrixToArray(loaded.getFeatureCopyByName("pad")));
     }
 
     [Fact]
@@ -194,7 +179,7 @@ public class BindingTests
 
         // Started from a transformation near the answer, the result still includes it.
         PM.DataPoints again = Cloud(Turned(shape, 20, 0.5f, -0.3f, 0.4f));
-        float[] start = ToArray(T);
+        float[] start = RegConverter.MatrixToArray(T);
         start[12] += 0.2f;
         var T2 = icp.process(again, reference, Matrix(start, 4, 4));
         icp.transformations.apply(again, T2);

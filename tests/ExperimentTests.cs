@@ -85,20 +85,13 @@ public class ExperimentTests : WorkingDirectoryTests
     public void AutoModeCapturesOnceThenIsCancelled()
     {
         Player.Setup().GetComponent<Experiment>().AUTO_DURATION_MINUTES = 0;
-        TextWriter console = Console.Out;
-        StringWriter log = new StringWriter();
-        Console.SetOut(log);
-        try
+        string log = Capture(() =>
         {
             Player.Run(new StringReader("a\n"), 0);
             for (int i = 0; i < 10; i++) PlayerLoop.Frame();
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
+        });
         Assert.Equal(2, Rows().Length);
-        Assert.Contains("AUTO cancelled", log.ToString());
+        Assert.Contains("AUTO cancelled", log);
     }
 
     [Fact]

@@ -30,14 +30,9 @@ public class WorkingDirectoryTests : IDisposable
         Directory.SetCurrentDirectory(home);
         Environment.SetEnvironmentVariable("KINECT_FRAMES", null);
     }
-}
 
-/// Part 2's jobs that reach the sensor, the files and the player loop.
-[Collection("Shared state")]
-public class SensorTests : WorkingDirectoryTests
-{
-
-    static string Capture(Action action)
+    /// What the action writes to standard output.
+    internal static string Capture(Action action)
     {
         TextWriter console = Console.Out;
         StringWriter text = new StringWriter();
@@ -45,7 +40,12 @@ public class SensorTests : WorkingDirectoryTests
         try { action(); } finally { Console.SetOut(console); }
         return text.ToString();
     }
+}
 
+/// Part 2's jobs that reach the sensor, the files and the player loop.
+[Collection("Shared state")]
+public class SensorTests : WorkingDirectoryTests
+{
     static void WritePly(string file, IEnumerable<Vector3> points)
     {
         var lines = points.Select(p => p.x + " " + p.y + " " + p.z).ToList();
@@ -75,15 +75,6 @@ public class SensorTests : WorkingDirectoryTests
         File.WriteAllBytes(Path.Combine(dir, "infrared.png"), texture.EncodeToPNG());
     }
 
-    static GameObject Receiver()
-    {
-        GameObject go = new GameObject("KinectDataReceiver");
-        go.AddComponent<DepthSourceManager>();
-        go.AddComponent<ColorSourceManager>();
-        go.AddComponent<InfraredSourceManager>();
-        return go;
-    }
-
     [Fact]
     public void InitialiseNeedsAllThreeManagers()
     {
@@ -97,7 +88,7 @@ public class SensorTests : WorkingDirectoryTests
     [Fact]
     public void SensorReadingsBecomeCloudsTexturesAndClusters()
     {
-        Receiver();
+        Player.Setup();
         RegKinect.Initialise("KinectDataReceiver", false);
         Assert.Null(RegKinect.SensorToDataPoints());
         Assert.Null(RegKinect.SensorToRgbTexture());
@@ -184,7 +175,7 @@ public class SensorTests : WorkingDirectoryTests
     [Fact]
     public void TryRegisterRegistersTheSensorReadingAndLogsTheMatrix()
     {
-        Receiver();
+        Player.Setup();
         RegKinect.Initialise("KinectDataReceiver", false);
         WriteFrames(dir);
         WritePly("square.ply", new[] { new Vector3(0, 0, 0), new Vector3(1, 0, 0), new Vector3(0, 1, 0), new Vector3(0, 0, 1) });
