@@ -157,7 +157,7 @@ public class SensorTests : WorkingDirectoryTests
 
         PM.DataPoints reading = HelperTests.Cloud(moved);
         RegHelper.TestIcpTransformation(HelperTests.Cloud(figure), reading, out PM.DataPoints readingOut);
-        Assert.Same(reading, readingOut);
+        Assert.NotSame(reading, readingOut);
         float[] x = RegConverter.MatrixToArray(readingOut.getFeatureCopyByName("x"));
         Assert.InRange(x[5], figure[5].x - 0.01f, figure[5].x + 0.01f);
         Assert.True(File.Exists("test_reference.vtk") && File.Exists("test_reading.vtk") && File.Exists("test_reading_out.vtk"));

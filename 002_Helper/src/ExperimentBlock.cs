@@ -20,6 +20,8 @@ public class ExperimentBlock
         float targetAngle)
     {
         this.yamlfile = yamlfile;
+        this.searchRadius = searchRadius;
+        this.meshfile = meshfile;
         // The mesh is loaded and indexed once here, so every capture reuses the same data.
         this.points = DataPoints.load(meshfile);
         this.searchCluster = RegConverter.DataPointsToSearchCluster(points, searchRadius);

@@ -392,9 +392,13 @@ public class RegHelper : MonoBehaviour
     public static SWIGTYPE_p_Eigen__MatrixT_float_Eigen__Dynamic_Eigen__Dynamic_t TestIcpTransformation(PM.DataPoints reference, PM.DataPoints reading, out PM.DataPoints reading_out)
     {
 
-        // reading_out refers to the same object as reading, so applying T to it also moves reading
-        // before the saves below.
-        reading_out = reading;
+        // reading_out is a copy of reading, so applying T to it leaves reading in place for its
+        // saved file.
+        reading_out = new PM.DataPoints();
+        foreach (string name in new string[] { "x", "y", "z", "pad" })
+        {
+            reading_out.addFeature(name, reading.getFeatureCopyByName(name));
+        }
 
         PM.ICP icp = new PM.ICP();
         icp.setDefault();

@@ -81,7 +81,7 @@ public class RegKinect : MonoBehaviour
         PM.DataPoints reference = PM.DataPoints.load(reference_filename);
         PM.DataPoints reading = SensorToDataPoints();
         // This first value is overwritten by the out parameter, which TestIcpTransformation sets
-        // to this same reading object.
+        // to a transformed copy of the reading.
         PM.DataPoints reading_out = reading;
 
         SWIGTYPE_p_Eigen__MatrixT_float_Eigen__Dynamic_Eigen__Dynamic_t T = RegHelper.TestIcpTransformation(reference, reading, out reading_out);
