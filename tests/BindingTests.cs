@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 
-/// Part 1: the libpm binding, through the proxies in PM.cs and libpm_wrap.cs.
+/// The libpm binding, through the proxies in PM.cs and libpm_wrap.cs.
 public class BindingTests
 {
     static SWIGTYPE_p_Eigen__MatrixT_float_Eigen__Dynamic_Eigen__Dynamic_t Matrix(float[] values, int rows, int columns)

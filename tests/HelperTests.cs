@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// Part 2's static rules: RegHelper's choices and scores, the cluster list, CollectionMap.
+/// The Unity scripts' static rules: RegHelper's choices and scores, the cluster list, CollectionMap.
 [Collection("Shared state")]
 public class HelperTests
 {

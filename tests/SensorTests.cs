@@ -42,7 +42,7 @@ public class WorkingDirectoryTests : IDisposable
     }
 }
 
-/// Part 2's jobs that reach the sensor, the files and the player loop.
+/// The Unity scripts' work that reaches the sensor, the files and the player loop.
 [Collection("Shared state")]
 public class SensorTests : WorkingDirectoryTests
 {
