@@ -22,7 +22,7 @@ public class RegHelper : MonoBehaviour
     {
 
         // Get a float[] of all values
-        int width = Convert.ToInt32(PM.getMatrixColumns(m));
+        int width = PM.getMatrixColumns(m);
         // Values come back in the order RegConverter.MatrixToArray produces; DebugLogArray reads
         // them column by column using this column count as its width.
         float[] arr = RegConverter.MatrixToArray(m);
